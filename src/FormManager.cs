@@ -143,6 +143,7 @@ namespace Obnedor
             {
                 // Going back with an empty history falls back to the home screen.
                 newInfo = new FormInfo(false, 0, 0, "", "");
+                form = WELCOME_FORM;
                 stack.Clear();
             }
 
@@ -151,7 +152,7 @@ namespace Obnedor
             if (!Thread.CurrentThread.Equals(threads[0]))
             {
                 threads.Remove(Thread.CurrentThread);
-                Application.Exit();
+                Application.ExitThread();
             }
 
 
@@ -199,7 +200,7 @@ namespace Obnedor
 
         public List<string> getTempSentencePictures(string tempSentence)
         {
-            return currentCategory.get_sentences();
+            return ObnedorMain.sentencesList[tempSentence].getPictures();
         }
 
         

@@ -331,7 +331,7 @@ namespace Obnedor.ObnedorGUI
                 // nothing.
                 if (j < noOfCategories)
                     this.pictureBoxList[j - current].Image =
-                        new System.Drawing.Bitmap("Storage Card\\ObnedorPictures\\" + categoryList[j]);
+                        new System.Drawing.Bitmap(System.IO.Path.Combine("Storage Card", "ObnedorPictures", categoryList[j]));
                 else
                     this.pictureBoxList[j - current].Image = null;
             }
@@ -369,7 +369,7 @@ namespace Obnedor.ObnedorGUI
             {
                 if (j < noOfCategories)
                     this.pictureBoxList[j - current].Image =
-                        new System.Drawing.Bitmap("Storage Card\\ObnedorPictures\\" + categoryList[j]);
+                        new System.Drawing.Bitmap(System.IO.Path.Combine("Storage Card", "ObnedorPictures", categoryList[j]));
                 else
                     this.pictureBoxList[j - current].Image = null;
             }
@@ -398,7 +398,7 @@ namespace Obnedor.ObnedorGUI
                 // and every slot gets an image.
                 if (j < noOfCategories)
                     this.pictureBoxList[j - current].Image =
-                        new System.Drawing.Bitmap("Storage Card\\ObnedorPictures\\" + categoryList[j]);
+                        new System.Drawing.Bitmap(System.IO.Path.Combine("Storage Card", "ObnedorPictures", categoryList[j]));
             }
             this.next.Visible = true;
             this.next.Enabled = true;

@@ -132,8 +132,8 @@ namespace Obnedor.ObnedorGUI
 			for (int i = noOfFirst; i < noOfFirst+6; i++)
 			{
 				if (i < noOfPictures) 
-					pictureBoxList[i-noOfFirst].Image = new Bitmap("Storage Card\\ObnedorPictures\\"
-						+ FormManager.currentCategory.getPictures()[i]);
+					pictureBoxList[i-noOfFirst].Image = new Bitmap(System.IO.Path.Combine("Storage Card", "ObnedorPictures",
+						FormManager.currentCategory.getPictures()[i]));
 				else
 					pictureBoxList[i-noOfFirst].Image = null;
 			}
@@ -183,8 +183,8 @@ namespace Obnedor.ObnedorGUI
 			{
 				if (i < noOfPictures) 
 				{
-					pictureBoxList[i-noOfFirst].Image = new Bitmap("Storage Card\\ObnedorPictures\\"
-						+ FormManager.currentCategory.getPictures()[i]);
+					pictureBoxList[i-noOfFirst].Image = new Bitmap(System.IO.Path.Combine("Storage Card", "ObnedorPictures",
+						FormManager.currentCategory.getPictures()[i]));
 				}
 				else 
 				{
@@ -213,8 +213,8 @@ namespace Obnedor.ObnedorGUI
 			{
 				if (i < noOfPictures) 
 				{
-					pictureBoxList[i-noOfFirst].Image = new Bitmap("Storage Card\\ObnedorPictures\\"
-						+ FormManager.currentCategory.getPictures()[i]);
+					pictureBoxList[i-noOfFirst].Image = new Bitmap(System.IO.Path.Combine("Storage Card", "ObnedorPictures",
+						FormManager.currentCategory.getPictures()[i]));
 				}
 			}
 			next.Visible = true;
