@@ -37,7 +37,8 @@ void startTTS(void)
     fflush(stdout);
 }
 
-/* line holds one word, ended by a zero byte, in UTF-8. */
+/* line holds one word in UTF-8; FormManager.vocalizeString passes its bytes with no length, so it
+ * is read up to the first zero byte. */
 void readTTS(const char *line)
 {
     samples = 0;

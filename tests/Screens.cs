@@ -15,13 +15,14 @@ namespace Obnedor.Tests
 {
     /// <summary>
     /// Runs the program as it runs itself: ObnedorMain.Main on a thread of its own, whose screens
-    /// the tests then use on their own threads, as a user would. Disposing it closes the screen
-    /// shown, which ends the program through endProgram.
+    /// the tests then use on their own threads, as a user would. Close ends the program through
+    /// endProgram, as a window's close button does; Dispose ends it without, for the next test.
     /// </summary>
     sealed class Screens : IDisposable
     {
         public static readonly string Output = Path.GetDirectoryName(typeof(Screens).Assembly.Location);
         const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+        static readonly FieldInfo Shown = typeof(FormManager).GetField("f_current", Hidden);
 
         public readonly Thread Main;
         public readonly string Folder;
@@ -48,7 +49,7 @@ namespace Obnedor.Tests
             ObnedorMain.picturesList.Clear();
             ObnedorMain.sentencesList.Clear();
             ((List<Thread>)typeof(FormManager).GetField("threads", Hidden).GetValue(null)).Clear();
-            typeof(FormManager).GetField("f_current", Hidden).SetValue(null, null);
+            Shown.SetValue(null, null);
             Main = new Thread(() => typeof(ObnedorMain).GetMethod("Main", Hidden).Invoke(null, null));
             Main.Start();
             Home = Next<HomeForm>();
@@ -58,10 +59,9 @@ namespace Obnedor.Tests
         public T Next<T>() where T : Form
         {
             Form before = Current;
-            FieldInfo shown = typeof(FormManager).GetField("f_current", Hidden);
             for (int i = 0; i < 200; i++)
             {
-                Form form = (Form)shown.GetValue(null);
+                Form form = (Form)Shown.GetValue(null);
                 if (form != null && form != before && form.IsHandleCreated && form.InvokeRequired)
                 {
                     Current = form;
