@@ -157,8 +157,9 @@ namespace Obnedor
 
 
             // The new screen gets its own thread because Application.Run blocks until that form's
-            // loop ends.
+            // loop ends. Like Main's thread, it runs in a single-threaded apartment.
             Thread t = new Thread(new ThreadStart(displayForm));
+            t.SetApartmentState(ApartmentState.STA);
             threads.Add(t);
             t.Start();
         }

@@ -26,7 +26,7 @@ namespace Obnedor
         public static FormManager formManager;
         
         // Main procedure. Opens necessary objects.
-        [MTAThread]
+        [STAThread]
         static void Main()
         {
             // The XML files are rebuilt from the text files on every start, and then read back in.

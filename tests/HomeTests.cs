@@ -1,3 +1,4 @@
+using System.Threading;
 using System.Windows.Forms;
 using Obnedor.ObnedorGUI;
 using Xunit;
@@ -14,6 +15,8 @@ namespace Obnedor.Tests
                 Form home = screens.Current;
                 screens.Tap("vocalizeSentence");
                 screens.Next<CategoryListForm>();
+                // The screen's own thread is single-threaded, as the clipboard and dialogs need.
+                Assert.Equal(ApartmentState.STA, screens.Get(() => Thread.CurrentThread.GetApartmentState()));
                 Assert.Equal(FormManager.MODE_VOCALIZE_SENTENCE, ObnedorMain.formManager.i_mode);
                 Assert.False(home.Visible);
             }

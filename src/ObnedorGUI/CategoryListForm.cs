@@ -367,6 +367,9 @@ namespace Obnedor.ObnedorGUI
             this.pageNo++;
             for (int j = current; j < current+6; j++)
             {
+                // The bitmap of the page left is released, since the box only drops its reference.
+                if (this.pictureBoxList[j - current].Image != null)
+                    this.pictureBoxList[j - current].Image.Dispose();
                 if (j < noOfCategories)
                     this.pictureBoxList[j - current].Image =
                         new System.Drawing.Bitmap(System.IO.Path.Combine("Storage Card", "ObnedorPictures", categoryList[j]));
@@ -396,6 +399,8 @@ namespace Obnedor.ObnedorGUI
             { 
                 // There is no else branch here, because a page before the last one is always full
                 // and every slot gets an image.
+                if (this.pictureBoxList[j - current].Image != null)
+                    this.pictureBoxList[j - current].Image.Dispose();
                 if (j < noOfCategories)
                     this.pictureBoxList[j - current].Image =
                         new System.Drawing.Bitmap(System.IO.Path.Combine("Storage Card", "ObnedorPictures", categoryList[j]));

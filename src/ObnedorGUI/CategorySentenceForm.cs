@@ -88,7 +88,7 @@ namespace Obnedor.ObnedorGUI
 				noOfPages = noOfPictures/6 + 1;
 			}
 			label3.Text = pageNo + "/" + noOfPages;
-			if (noOfPages == 1)
+			if (noOfPages <= 1)
 			{
 				next.Visible = false;
 				next.Enabled = false;
@@ -181,6 +181,9 @@ namespace Obnedor.ObnedorGUI
 			pageNo++;
 			for (int i = noOfFirst; i < noOfFirst+6; i++)
 			{
+				// Releases the bitmap of the page left, as the category list does.
+				if (pictureBoxList[i-noOfFirst].Image != null)
+					pictureBoxList[i-noOfFirst].Image.Dispose();
 				if (i < noOfPictures) 
 				{
 					pictureBoxList[i-noOfFirst].Image = new Bitmap(System.IO.Path.Combine("Storage Card", "ObnedorPictures",
@@ -211,6 +214,8 @@ namespace Obnedor.ObnedorGUI
 			pageNo--;
 			for (int i = noOfFirst; i < noOfFirst+6; i++)
 			{
+				if (pictureBoxList[i-noOfFirst].Image != null)
+					pictureBoxList[i-noOfFirst].Image.Dispose();
 				if (i < noOfPictures) 
 				{
 					pictureBoxList[i-noOfFirst].Image = new Bitmap(System.IO.Path.Combine("Storage Card", "ObnedorPictures",

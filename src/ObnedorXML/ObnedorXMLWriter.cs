@@ -162,10 +162,11 @@ namespace Obnedor.ObnedorXML
         private void endDocument()
         {
             // This closes the plural root element. Close then releases the output file so the
-            // reader can open it.
+            // reader can open it, and the text file is released as well.
             this.writer.WriteEndElement();
             this.writer.Flush();
             this.writer.Close();
+            this.reader.Close();
         }
 
         // reads the txt file to write the necessary category infos to the xml file
@@ -176,8 +177,8 @@ namespace Obnedor.ObnedorXML
             while (!this.reader.EndOfStream)
             {
                 line = this.reader.ReadLine();
-                // A category is written only when the next "//" is seen, so a block with no "//"
-                // after it is never written.
+                // A category is written when the next "//" is seen, or after the loop when the
+                // file ends without one.
                 if (line.StartsWith("//"))
                 {
                     if (category != null)
@@ -205,17 +206,17 @@ namespace Obnedor.ObnedorXML
                         line = this.reader.ReadLine();
                     }
                 }
-                // Sentences are read until a line that is exactly "//", and that line also closes
-                // the current category.
+                // Sentences are read until a line that is exactly "//", which also closes the
+                // current category, or until the end of the file.
                 if (line.StartsWith("List of template sentences:"))
                 {
                     line = this.reader.ReadLine();
-                    while (!line.Equals("//"))
+                    while (line != null && !line.Equals("//"))
                     {
                         category.addToSentences(line);
                         line = this.reader.ReadLine();
                     }
-                    if (line.StartsWith("//"))
+                    if (line != null && line.StartsWith("//"))
                     {
                         if (category != null)
                             this.writeCategory(category);
@@ -223,6 +224,9 @@ namespace Obnedor.ObnedorXML
                     }
                 }
             }
+            // The empty category opened by a closing "//" has no name and is not written.
+            if (category != null && category.getTextTr() != null)
+                this.writeCategory(category);
         }
 
         // reads the txt file to write the necessary sentence infos to the xml file
@@ -259,13 +263,14 @@ namespace Obnedor.ObnedorXML
                     String[] split = line.Split(new char[] { ':', ',' });
                     for (int i = 1; i < split.Length; i++)
                     {
-                        // Like the categories, a sentence is only written when the next "//" line
-                        // is reached.
+                        // Like the categories, a sentence is written when the next "//" line
+                        // is reached, or after the loop.
                         sentence.addToList(split[i].Trim());
                     }
                 }
             }
-
+            if (sentence != null && sentence.getText() != null)
+                this.writeSentence(sentence);
         }
 
 
@@ -308,6 +313,8 @@ namespace Obnedor.ObnedorXML
                         picture.setIsSentence(false);
                 }
             }
+            if (picture != null && picture.getTextFilename() != null)
+                this.writePicture(picture);
         }
 
         // Initializes xml files
