@@ -76,8 +76,8 @@ namespace Obnedor
 
         public void start()
         {
-            newInfo = new FormInfo(false, 0, 0, "", "");
-            form = 0;
+            newInfo = new FormInfo(false, WELCOME_FORM, 0, "", "");
+            form = WELCOME_FORM;
             threads.Add(Thread.CurrentThread);
             displayForm();
         }
@@ -94,29 +94,29 @@ namespace Obnedor
                 switch (form)
                 {
                     case WELCOME_FORM:
-                        newInfo = new FormInfo(false, 0, 0, "", "");
+                        newInfo = new FormInfo(false, WELCOME_FORM, 0, "", "");
                         break;
                     case CATEGORY_LIST_FORM:
-                        newInfo = new FormInfo(false, 1,
+                        newInfo = new FormInfo(false, CATEGORY_LIST_FORM,
                             ((CategoryListForm)from).pageNo, "", "");
                         break;
                     case CATEGORY_SENTENCE_FORM:
-                        newInfo = new FormInfo(false, 2,
+                        newInfo = new FormInfo(false, CATEGORY_SENTENCE_FORM,
                             ((CategorySentenceForm)from).pageNo, currentCategory.getCategory_pict_filename(), "");
                         break;
                     case CATEGORY_TEMPLATE_FORM:
-                        newInfo = new FormInfo(false, 3,
+                        newInfo = new FormInfo(false, CATEGORY_TEMPLATE_FORM,
                             0, currentCategory.getCategory_pict_filename(), ((CategoryTemplateFrom)from).buttonName);
                         break;
                     case TTS_FORM:
-                        newInfo = new FormInfo(false, 4, 0, "", "");
+                        newInfo = new FormInfo(false, TTS_FORM, 0, "", "");
                         break;
 
                     case ABOUT_FORM:
-                        newInfo = new FormInfo(false, 6, 0, "", "");
+                        newInfo = new FormInfo(false, ABOUT_FORM, 0, "", "");
                         break;
                     case HELP_FORM:
-                        newInfo = new FormInfo(false, 5, 0, "", "");
+                        newInfo = new FormInfo(false, HELP_FORM, 0, "", "");
 
                         break;
                 }
@@ -142,7 +142,7 @@ namespace Obnedor
             else
             {
                 // Going back with an empty history falls back to the home screen.
-                newInfo = new FormInfo(false, 0, 0, "", "");
+                newInfo = new FormInfo(false, WELCOME_FORM, 0, "", "");
                 form = WELCOME_FORM;
                 stack.Clear();
             }

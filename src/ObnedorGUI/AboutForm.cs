@@ -25,7 +25,7 @@ namespace Obnedor.ObnedorGUI
         private void menuItem1_Click(object sender, EventArgs e)
         {
             // Kapat goes back to the main page rather than closing the program.
-            ObnedorMain.formManager.changeForm(this, 0);
+            ObnedorMain.formManager.changeForm(this, FormManager.WELCOME_FORM);
         }
 
         /// <summary>

@@ -351,12 +351,12 @@ namespace Obnedor.ObnedorGUI
 
         private void home_Click(object sender, EventArgs e)
         {
-            ObnedorMain.formManager.changeForm(this, 0);
+            ObnedorMain.formManager.changeForm(this, FormManager.WELCOME_FORM);
         }
 
         private void vocalizePicture_Click(object sender, EventArgs e)
         {
-            ObnedorMain.formManager.i_mode = 0;
+            ObnedorMain.formManager.i_mode = FormManager.MODE_VOCALIZE_PICTURE;
         }
 
         private void next_Click(object sender, EventArgs e)
@@ -436,15 +436,15 @@ namespace Obnedor.ObnedorGUI
                 // reads it from there.
                 ObnedorMain.categoriesList.TryGetValue(categoryFileName, out FormManager.currentCategory);
 
-                // The mode chosen from the Mod menu decides which form opens next: 0 for pictures
-                // and 1 for sentences.
-                if (ObnedorMain.formManager.i_mode == 0)
+                // The mode chosen from the Mod menu decides which form opens next: the
+                // picture screen for pictures and the template screen for sentences.
+                if (ObnedorMain.formManager.i_mode == FormManager.MODE_VOCALIZE_PICTURE)
                 {
-                    ObnedorMain.formManager.changeForm(this, 2);
+                    ObnedorMain.formManager.changeForm(this, FormManager.CATEGORY_SENTENCE_FORM);
                 }
-                else if (ObnedorMain.formManager.i_mode == 1)
+                else if (ObnedorMain.formManager.i_mode == FormManager.MODE_VOCALIZE_SENTENCE)
                 {
-                    ObnedorMain.formManager.changeForm(this, 3);
+                    ObnedorMain.formManager.changeForm(this, FormManager.CATEGORY_TEMPLATE_FORM);
                 }
             }
         }
@@ -476,12 +476,12 @@ namespace Obnedor.ObnedorGUI
 
         private void vocalizeSentence_Click(object sender, EventArgs e)
         {
-            ObnedorMain.formManager.i_mode = 1;
+            ObnedorMain.formManager.i_mode = FormManager.MODE_VOCALIZE_SENTENCE;
         }
 
         private void vocalizeText_Click(object sender, EventArgs e)
         {
-            ObnedorMain.formManager.changeForm(this, 4);
+            ObnedorMain.formManager.changeForm(this, FormManager.TTS_FORM);
         }
 
         /// <summary>
@@ -499,7 +499,7 @@ namespace Obnedor.ObnedorGUI
 
         private void help_Click(object sender, EventArgs e)
         {
-           ObnedorMain.formManager.changeForm(this, 5);
+           ObnedorMain.formManager.changeForm(this, FormManager.HELP_FORM);
         }
     }
 }

@@ -146,31 +146,31 @@ namespace Obnedor.ObnedorGUI
 
 		private void home_Click(object sender, System.EventArgs e)
 		{
-			ObnedorMain.formManager.changeForm(this,0);			
+			ObnedorMain.formManager.changeForm(this,FormManager.WELCOME_FORM);			
 		}
 
 		private void changeCategory_Click(object sender, System.EventArgs e)
 		{
-			ObnedorMain.formManager.changeForm(this,1);			
+			ObnedorMain.formManager.changeForm(this,FormManager.CATEGORY_LIST_FORM);			
 		}
 
 		private void templateSentences_Click(object sender, System.EventArgs e)
 		{
-			ObnedorMain.formManager.i_mode = 1;
-            ObnedorMain.formManager.changeForm(this, 3);			
+			ObnedorMain.formManager.i_mode = FormManager.MODE_VOCALIZE_SENTENCE;
+            ObnedorMain.formManager.changeForm(this, FormManager.CATEGORY_TEMPLATE_FORM);			
 		}
 
 		
 		private void vocalizeSentence_Click(object sender, System.EventArgs e)
 		{
-			ObnedorMain.formManager.i_mode = 1;
-			ObnedorMain.formManager.changeForm(this,3);
+			ObnedorMain.formManager.i_mode = FormManager.MODE_VOCALIZE_SENTENCE;
+			ObnedorMain.formManager.changeForm(this,FormManager.CATEGORY_TEMPLATE_FORM);
 		}
 
 		private void vocalizeText_Click(object sender, System.EventArgs e)
 		{
-			ObnedorMain.formManager.i_mode = 2;
-            ObnedorMain.formManager.changeForm(this, 4);			
+			ObnedorMain.formManager.i_mode = FormManager.MODE_TEXT_TO_SPEECH;
+            ObnedorMain.formManager.changeForm(this, FormManager.TTS_FORM);			
 		}
 
 		private void next_Click(object sender, System.EventArgs e)
@@ -328,7 +328,7 @@ namespace Obnedor.ObnedorGUI
 
         private void help_Click(object sender, EventArgs e)
         {
-            ObnedorMain.formManager.changeForm(this, 5);
+            ObnedorMain.formManager.changeForm(this, FormManager.HELP_FORM);
         }
         /// <summary>
 		/// Clean up any resources being used.

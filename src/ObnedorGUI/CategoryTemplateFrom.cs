@@ -128,24 +128,24 @@ namespace Obnedor.ObnedorGUI
 
 		private void home_Click(object sender, System.EventArgs e)
 		{
-			ObnedorMain.formManager.changeForm(this,0);
+			ObnedorMain.formManager.changeForm(this,FormManager.WELCOME_FORM);
 		}
 
 		private void vocalizePicture_Click(object sender, System.EventArgs e)
 		{
-			ObnedorMain.formManager.i_mode = 0;
-			ObnedorMain.formManager.changeForm(this, 2);
+			ObnedorMain.formManager.i_mode = FormManager.MODE_VOCALIZE_PICTURE;
+			ObnedorMain.formManager.changeForm(this, FormManager.CATEGORY_SENTENCE_FORM);
 		}
 
 		private void vocalizeText_Click(object sender, System.EventArgs e)
 		{
-			ObnedorMain.formManager.i_mode = 2;
-			ObnedorMain.formManager.changeForm(this, 4);
+			ObnedorMain.formManager.i_mode = FormManager.MODE_TEXT_TO_SPEECH;
+			ObnedorMain.formManager.changeForm(this, FormManager.TTS_FORM);
 		}
 
 		private void help_Click(object sender, EventArgs e)
 		{
-			ObnedorMain.formManager.changeForm(this, 5);
+			ObnedorMain.formManager.changeForm(this, FormManager.HELP_FORM);
 		}
 
 		private void wait_Click(object sender, EventArgs e)

@@ -25,29 +25,29 @@ namespace Obnedor.ObnedorGUI
 
         private void vocalizePicture_Click(object sender, EventArgs e)
         {
-            ObnedorMain.formManager.i_mode = 0;
-            open(1);
+            ObnedorMain.formManager.i_mode = FormManager.MODE_VOCALIZE_PICTURE;
+            open(FormManager.CATEGORY_LIST_FORM);
         }
 
         private void vocalizeSentence_Click(object sender, EventArgs e)
         {
-            ObnedorMain.formManager.i_mode = 1;
-            open(1);
+            ObnedorMain.formManager.i_mode = FormManager.MODE_VOCALIZE_SENTENCE;
+            open(FormManager.CATEGORY_LIST_FORM);
         }
 
         private void vocalizeText_Click(object sender, EventArgs e)
         {
-            open(4);
+            open(FormManager.TTS_FORM);
         }
 
         private void help_Click(object sender, EventArgs e)
         {
-            open(5);
+            open(FormManager.HELP_FORM);
         }
 
         private void about_Click(object sender, EventArgs e)
         {
-            open(6);
+            open(FormManager.ABOUT_FORM);
         }
 
         /// <summary>

@@ -182,7 +182,7 @@ namespace Obnedor.ObnedorGUI
 
 		private void home_Click(object sender, System.EventArgs e)
 		{
-			ObnedorMain.formManager.changeForm(this,0);
+			ObnedorMain.formManager.changeForm(this,FormManager.WELCOME_FORM);
 		}
 		
 		private void vocalizePicture_Click(object sender, System.EventArgs e)
@@ -190,15 +190,15 @@ namespace Obnedor.ObnedorGUI
 			// i_mode is assigned before changeForm is called, so the new value is already in place
 			// while the switch runs. Both mode items pass the same form number and differ only in
 			// i_mode.
-			ObnedorMain.formManager.i_mode = 0;
-			ObnedorMain.formManager.changeForm(this,1);
+			ObnedorMain.formManager.i_mode = FormManager.MODE_VOCALIZE_PICTURE;
+			ObnedorMain.formManager.changeForm(this,FormManager.CATEGORY_LIST_FORM);
 
 		}
 
 		private void vocalizeTemplate_Click(object sender, System.EventArgs e)
 		{
-			ObnedorMain.formManager.i_mode = 1;
-			ObnedorMain.formManager.changeForm(this,1);
+			ObnedorMain.formManager.i_mode = FormManager.MODE_VOCALIZE_SENTENCE;
+			ObnedorMain.formManager.changeForm(this,FormManager.CATEGORY_LIST_FORM);
 		}
 
 		private void speak_Click(object sender, System.EventArgs e)
@@ -229,7 +229,7 @@ namespace Obnedor.ObnedorGUI
 
 		private void help_Click(object sender, System.EventArgs e)
 		{
-			ObnedorMain.formManager.changeForm(this,5);
+			ObnedorMain.formManager.changeForm(this,FormManager.HELP_FORM);
 		}
 	}
 }
