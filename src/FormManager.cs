@@ -189,11 +189,11 @@ namespace Obnedor
 
             // Split() with no arguments splits on whitespace and keeps empty entries, so runs of
             // spaces produce empty strings that are still sent to readTTS.
-            String[] sentences = sentence.Split();
-            foreach (String s in sentences)
+            String[] words = sentence.Split();
+            foreach (String word in words)
             {
                 // Each word is sent as bytes in the device's default code page, not in Unicode.
-                readTTS(System.Text.Encoding.Default.GetBytes(s));
+                readTTS(System.Text.Encoding.Default.GetBytes(word));
             }
                    
             

@@ -423,7 +423,7 @@ namespace Obnedor.ObnedorGUI
             int category = 0;
             for (; category < 6; category++)
             {// find which picture at last, so that we can find the category
-                if ( ((PictureBox)sender).Equals(this.pictureBoxList[category])) 
+                if (sender.Equals(this.pictureBoxList[category]))
                     break;
             }
 

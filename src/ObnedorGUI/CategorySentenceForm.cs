@@ -244,12 +244,12 @@ namespace Obnedor.ObnedorGUI
 
 		private void pictureBox1_Click(object sender, System.EventArgs e)
 		{ 
-			Picture picture = new Picture();
+			Picture picture;
 			int i=0;
 			// One handler serves all six boxes, and this loop finds the slot index of the sender.
 			while (i < 6) 
 			{
-				if (((PictureBox)sender).Equals(pictureBoxList[i]))
+				if (sender.Equals(pictureBoxList[i]))
 					break;
 				i++;
 			}
@@ -273,11 +273,11 @@ namespace Obnedor.ObnedorGUI
 			// instead.
 			if (textBox1.Text == textBoxText)
 			{
-				string[] temp = (textBox1.Text).Split(' ');
+				string[] words = textBox1.Text.Split(' ');
 				string filename = "";
-				foreach(string j in temp)
+				foreach(string word in words)
 				{
-					filename += j + "_";
+					filename += word + "_";
 				}
 				filename += ".wav";
 				ObnedorMain.formManager.speak(filename, false);

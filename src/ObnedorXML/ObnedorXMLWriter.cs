@@ -74,11 +74,10 @@ namespace Obnedor.ObnedorXML
             }
             this.writer.WriteEndElement();
 
-            // The sentence list reuses the pictures variable, and its elements are written as
-            // "Sentence" nodes inside TempSentenceList.
-            pictures = c.get_sentences();
+            // The sentences are written as "Sentence" nodes inside TempSentenceList.
+            List<string> sentences = c.get_sentences();
             this.writer.WriteStartElement("TempSentenceList");
-            foreach (string s in pictures)
+            foreach (string s in sentences)
             {
                 this.writer.WriteStartElement("Sentence");
                 this.writer.WriteString(s);
